@@ -1,0 +1,25 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class sene : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+        StartCoroutine(newsene());
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    IEnumerator newsene()
+    {
+        // Waits one second of scaled time, then loads the scene at build index 1.
+        yield return new WaitForSeconds(1);        
+        Application.LoadLevel(1);
+    }
+}
