@@ -76,7 +76,7 @@ public class Tests
         Assert.Equal((true, 0.001f, 0f), (l.panel.activeSelf, Time.timeScale, AudioListener.volume));
         l.panel.SetActive(false);
         l.Frame(1);
-        Assert.False(l.panel.activeSelf);
+        Assert.Equal((false, "00:00"), (l.panel.activeSelf, l.text.text));
     }
 
     [Fact]

@@ -45,14 +45,14 @@ namespace SWS
             if (Main_Menu.levlnum == 11 || Main_Menu.levlnum == 12 || Main_Menu.levlnum == 13 || Main_Menu.levlnum == 14 || Main_Menu.levlnum == 15 || Main_Menu.levlnum == 16 || Main_Menu.levlnum == 17 || Main_Menu.levlnum == 18 || Main_Menu.levlnum == 19 || Main_Menu.levlnum == 20)
             {
                 Timer -= Time.deltaTime;
+                if (Timer < 0) Timer = 0;
 
                 // Example: Timer 125.7 gives min 2 and sec 5, shown as "02:05".
                 int min = Mathf.FloorToInt(Timer / 60);
                 int sec = Mathf.FloorToInt(Timer - min * 60);
 
                 TimerText.text = string.Format("{00:00}:{01:00}", min, sec);
-                // once lets the failure panel fire a single time while Timer keeps falling below
-                // zero.
+                // once lets the failure panel fire a single time while Timer stays at zero.
                 if (Timer <= 0 && once)
                 {
                     Faild_penal1.SetActive(true);
