@@ -10,8 +10,8 @@ public class cameramovemont : MonoBehaviour {
     private float distance = 10.0f;
     private float CurrentX = 0.0f;
     private float CurrentY = 0.0f;
-    private float SensivityX = 4.0f;
-    private float SensivityY = 1.0f;
+    private float SensitivityX = 4.0f;
+    private float SensitivityY = 1.0f;
 
     private const float Y_ANGLE_MIN = 0.0f;
     private const float Y_ANGLE_MAX = 50.0f;
