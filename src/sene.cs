@@ -8,7 +8,7 @@ public class sene : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine(newsene());
+        StartCoroutine(LoadNextScene());
     }
 
     // Update is called once per frame
@@ -16,7 +16,7 @@ public class sene : MonoBehaviour
     {
 
     }
-    IEnumerator newsene()
+    IEnumerator LoadNextScene()
     {
         // Waits one second of scaled time, then loads the scene at build index 1.
         yield return new WaitForSeconds(1);        
